@@ -23,8 +23,9 @@ public class Achievements : MonoBehaviour {
 				// = 7, so 4 is sent and 7 stored.
 				int progress100 = (int) (achievementScore/100) - previousCount100;
 
-				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success) => {});
-				PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
+				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success) => {
+					if(success) PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
+				});
 				
 			}
 			
@@ -33,8 +34,9 @@ public class Achievements : MonoBehaviour {
 				int previousCount1000 = PlayerPrefs.GetInt("previousScoreReported1000", 0);
 				int progress1000 = (int) (achievementScore/1000) - previousCount1000;
 
-				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success) => {});
-				PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
+				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success) => {
+					if(success) PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
+				});
 				
 			}
 			
@@ -43,8 +45,9 @@ public class Achievements : MonoBehaviour {
 				int previousCount10000 = PlayerPrefs.GetInt("previousScoreReported10000", 0);
 				int progress10000 = (int) (achievementScore/10000) - previousCount10000;
 				
-				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success) => {});
-				PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );
+				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success) => {
+					if(success) PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );
+				});
 			}
 			Social.ShowAchievementsUI();
 			}

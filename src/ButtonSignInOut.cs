@@ -43,9 +43,7 @@ public class ButtonSignInOut : MonoBehaviour {
 				}
 			});
 		}
-
-		// Checked again after the sign-in request rather than in an else branch.
-		if(Social.localUser.authenticated)
+		else if(Social.localUser.authenticated)
 		{
 			((PlayGamesPlatform) Social.Active).SignOut();
 		}

@@ -27,8 +27,9 @@ public class SignIn3 : MonoBehaviour {
 					// E.g. TotalScore 450 with 2 recorded: 450/100 = 4, so 2 steps are sent and 4
 					// stored.
 					int progress100 = (int) (achievementScore/100) - previousCount100;
-					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success2) => {});
-					PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
+					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success2) => {
+						if(success2) PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
+					});
 					
 				}
 				else {
@@ -40,8 +41,9 @@ public class SignIn3 : MonoBehaviour {
 					
 					int previousCount1000 = PlayerPrefs.GetInt("previousScoreReported1000", 0);
 					int progress1000 = (int) (achievementScore/1000) - previousCount1000;
-					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success2) => {});
-					PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
+					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success2) => {
+						if(success2) PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
+					});
 					
 				}
 				else {
@@ -53,8 +55,9 @@ public class SignIn3 : MonoBehaviour {
 					
 					int previousCount10000 = PlayerPrefs.GetInt("previousScoreReported10000", 0);
 					int progress10000 = (int) (achievementScore/10000) - previousCount10000;
-					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success2) => {});
-					PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );
+					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success2) => {
+						if(success2) PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );
+					});
 				}
 				else {
 					

@@ -10,7 +10,8 @@ public class SplashScreen : MonoBehaviour
 
         if (PlayerPrefs.GetInt("convert", 0) == 0) {
             if (highScore <= 100 && highScore != 0) {
-                PlayerPrefs.SetInt("HighScore", (highScore * 10) + 5);
+                highScore = (highScore * 10) + 5;
+                PlayerPrefs.SetInt("HighScore", highScore);
             }
             PlayerPrefs.SetInt("convert", 1);
         }

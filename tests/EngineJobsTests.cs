@@ -45,7 +45,7 @@ public class EngineJobsTests : EngineTest
 	{
 		Run("HighScore=50", "SplashScreen");
 		Assert.Equal(505, Pref("HighScore"));
-		Assert.Equal(-1, Pref("charTwo"));
+		Assert.Equal(1, Pref("charTwo"));
 		Run("HighScore=60", "SplashScreen");
 		Assert.Equal(60, Pref("HighScore"));
 	}
