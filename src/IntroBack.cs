@@ -6,9 +6,9 @@ public class IntroBack : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            GameObject[] exitsound = GameObject.FindGameObjectsWithTag("Exit");
-            foreach (GameObject _o in exitsound) {
-                Destroy (_o);
+            GameObject[] exit = GameObject.FindGameObjectsWithTag("Exit");
+            foreach (GameObject doExit in exit) {
+                Destroy (doExit);
             }
             Application.LoadLevelAdditive("sceneBack");
         }
