@@ -21,7 +21,7 @@ public class Achievements : MonoBehaviour {
 				int previousCount100 = PlayerPrefs.GetInt("previousScoreReported100", 0);
 				// Sends only steps not yet reported: TotalScore 750 with 3 recorded gives 750/100
 				// = 7, so 4 is sent and 7 stored.
-				int progress100 = (int) (achievementScore/100) - previousCount100;
+				int progress100 = achievementScore/100 - previousCount100;
 
 				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success) => {
 					if(success) PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
@@ -32,7 +32,7 @@ public class Achievements : MonoBehaviour {
 			if(achievementScore < 10000) {
 				
 				int previousCount1000 = PlayerPrefs.GetInt("previousScoreReported1000", 0);
-				int progress1000 = (int) (achievementScore/1000) - previousCount1000;
+				int progress1000 = achievementScore/1000 - previousCount1000;
 
 				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success) => {
 					if(success) PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
@@ -43,7 +43,7 @@ public class Achievements : MonoBehaviour {
 			if(achievementScore < 100000) {
 				
 				int previousCount10000 = PlayerPrefs.GetInt("previousScoreReported10000", 0);
-				int progress10000 = (int) (achievementScore/10000) - previousCount10000;
+				int progress10000 = achievementScore/10000 - previousCount10000;
 				
 				((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success) => {
 					if(success) PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );

@@ -11,7 +11,7 @@ public class HighLB : MonoBehaviour {
 	{
 		// The leaderboard opens and Exit Menu objects are removed only after the report succeeds;
 		// a failed report does nothing.
-		Social.ReportScore ((long) ScoreManager.score, leaderboard, (bool success) => {
+		Social.ReportScore (ScoreManager.score, leaderboard, (bool success) => {
 			if(success)
 			{
 				((PlayGamesPlatform) Social.Active).ShowLeaderboardUI(leaderboard);

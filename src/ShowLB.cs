@@ -10,7 +10,7 @@ public class ShowLB : MonoBehaviour {
 		// Both a signed-out player and a failed report fall back to loading sceneLB additively.
 		if(Social.localUser.authenticated == true)
 		{
-			Social.ReportScore ((long) ScoreManager.score, leaderboard, (bool success) => {
+			Social.ReportScore (ScoreManager.score, leaderboard, (bool success) => {
 				if(success)
 				{
 					((PlayGamesPlatform) Social.Active).ShowLeaderboardUI(leaderboard);

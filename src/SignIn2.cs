@@ -14,7 +14,7 @@ public class SignIn2 : MonoBehaviour {
 		Social.localUser.Authenticate((bool success) => {
 			if(success)
 			{
-				Social.ReportScore ((long) ScoreManager.score, leaderboard, (bool success2) => {
+				Social.ReportScore (ScoreManager.score, leaderboard, (bool success2) => {
 					if(success2)
 					{
 						((PlayGamesPlatform) Social.Active).ShowLeaderboardUI(leaderboard);

@@ -26,7 +26,7 @@ public class SignIn3 : MonoBehaviour {
 					int previousCount100 = PlayerPrefs.GetInt("previousScoreReported100", 0);
 					// E.g. TotalScore 450 with 2 recorded: 450/100 = 4, so 2 steps are sent and 4
 					// stored.
-					int progress100 = (int) (achievementScore/100) - previousCount100;
+					int progress100 = achievementScore/100 - previousCount100;
 					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT100, progress100, (bool success2) => {
 						if(success2) PlayerPrefs.SetInt( "previousScoreReported100", previousCount100 + progress100 );
 					});
@@ -40,7 +40,7 @@ public class SignIn3 : MonoBehaviour {
 				if(achievementScore < 10000) {
 					
 					int previousCount1000 = PlayerPrefs.GetInt("previousScoreReported1000", 0);
-					int progress1000 = (int) (achievementScore/1000) - previousCount1000;
+					int progress1000 = achievementScore/1000 - previousCount1000;
 					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT1000, progress1000, (bool success2) => {
 						if(success2) PlayerPrefs.SetInt( "previousScoreReported1000", previousCount1000 + progress1000 );
 					});
@@ -54,7 +54,7 @@ public class SignIn3 : MonoBehaviour {
 				if(achievementScore < 100000) {
 					
 					int previousCount10000 = PlayerPrefs.GetInt("previousScoreReported10000", 0);
-					int progress10000 = (int) (achievementScore/10000) - previousCount10000;
+					int progress10000 = achievementScore/10000 - previousCount10000;
 					((PlayGamesPlatform) Social.Active).IncrementAchievement(achievementT10000, progress10000, (bool success2) => {
 						if(success2) PlayerPrefs.SetInt( "previousScoreReported10000", previousCount10000 + progress10000 );
 					});
