@@ -11,12 +11,12 @@ namespace Soomla.Store.Example
 public class LoadCurrentChar : MonoBehaviour 
 {
 
-	public UnityEngine.UI.Text charTitle;
-	public UnityEngine.UI.Text charStatus;
-	public UnityEngine.UI.Text charShop;
-	public UnityEngine.UI.Image charImage;
+	public Text charTitle;
+	public Text charStatus;
+	public Text charShop;
+	public Image charImage;
 	private int selectedChar;
-	public UnityEngine.UI.Image thumb;
+	public Image thumb;
 	public Sprite char0;
 	public Sprite char1;
 	public Sprite char2;
