@@ -26,13 +26,13 @@ public class AutoSignIn : MonoBehaviour {
 		}
 
 
-		int mus = PlayerPrefs.GetInt("mute", 0);
+		int mute = PlayerPrefs.GetInt("mute", 0);
 		// Only 0 and 1 change the listener; other values leave it as it is.
-		if(mus == 1)
+		if(mute == 1)
 		{
 			AudioListener.pause = true;
 		}
-		else if(mus == 0)
+		else if(mute == 0)
 		{
 			AudioListener.pause = false;
 		}

@@ -9,7 +9,7 @@ namespace Soomla.Store.Example
         void Start()
         {
             // You can add your own code when initialization is finished.
-            StoreEvents.OnSoomlaStoreInitialized += onSoomlaStoreIntitialized;
+            StoreEvents.OnSoomlaStoreInitialized += onSoomlaStoreInitialized;
 
             // You can add your own code when a purchase is completed.
             StoreEvents.OnMarketPurchase += onMarketPurchase;
@@ -20,7 +20,7 @@ namespace Soomla.Store.Example
 
         
 
-        public void onSoomlaStoreIntitialized()
+        public void onSoomlaStoreInitialized()
         {
         }
 
