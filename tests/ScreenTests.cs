@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class EngineJobsTests : EngineTest
+public class ScreenTests : EngineTest
 {
 	static readonly string[] charKeys = { "charTwo", "charThree", "charFour", "charFive", "charSix" };
 
