@@ -10,14 +10,10 @@ namespace Soomla.Store.Example
         public Text price3;
         void Start()
         {
-            string ITEM_ID = "pack_1";
-            string ITEM_ID2 = "pack_2";
-            string ITEM_ID3 = "pack_3";
-
             // Get prices from store.
-            PurchasableVirtualItem item = StoreInfo.GetPurchasableItemWithProductId(ITEM_ID);
-            PurchasableVirtualItem item2 = StoreInfo.GetPurchasableItemWithProductId(ITEM_ID2);
-            PurchasableVirtualItem item3 = StoreInfo.GetPurchasableItemWithProductId(ITEM_ID3);
+            PurchasableVirtualItem item = StoreInfo.GetPurchasableItemWithProductId(StoreAssets.FIRST_PACK_PRODUCT_ID);
+            PurchasableVirtualItem item2 = StoreInfo.GetPurchasableItemWithProductId(StoreAssets.SECOND_PACK_PRODUCT_ID);
+            PurchasableVirtualItem item3 = StoreInfo.GetPurchasableItemWithProductId(StoreAssets.THIRD_PACK_PRODUCT_ID);
 
             MarketItem marketItem = ((PurchaseWithMarket)item.PurchaseType).MarketItem;
             MarketItem marketItem2 = ((PurchaseWithMarket)item2.PurchaseType).MarketItem;
