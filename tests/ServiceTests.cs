@@ -56,13 +56,6 @@ public class ServiceTests : EngineTest
 	}
 
 	[Fact]
-	public void AchievementsSignedOutLoadSceneA()
-	{
-		Run("autoSign=1", "AutoSignIn", "Achievements.ShowA");
-		Assert.Equal("[0.00] load sceneA additive", Engine.log.Last());
-	}
-
-	[Fact]
 	public void SignInForAchievementsSendsTenPastTheCapAndClosesExit()
 	{
 		Run("autoSign=1", "AutoSignIn", "#Exit", "TotalScore=1500", "SignIn3.SignIn");
@@ -79,11 +72,13 @@ public class ServiceTests : EngineTest
 		Assert.Equal("[0.00] leaderboard LEADERBOARD_ID: best 420", Engine.log.Last());
 	}
 
-	[Fact]
-	public void LeaderboardSignedOutLoadsSceneLB()
+	[Theory]
+	[InlineData("Achievements.ShowA", "sceneA")]
+	[InlineData("ShowLB.ShowLeaderboard", "sceneLB")]
+	public void SignedOutLoadsItsScene(string click, string scene)
 	{
-		Run("autoSign=1", "AutoSignIn", "ShowLB.ShowLeaderboard");
-		Assert.Equal("[0.00] load sceneLB additive", Engine.log.Last());
+		Run("autoSign=1", "AutoSignIn", click);
+		Assert.Equal("[0.00] load " + scene + " additive", Engine.log.Last());
 	}
 
 	[Fact]
